@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class tutorial_shoot : MonoBehaviour {
+
+    public tutorial tut_script;
+
+    private bool is_hitted;
+    private MouseLook mouse_look_script;
+
+	// Use this for initialization
+	void Start () {
+        mouse_look_script = GameObject.FindGameObjectWithTag("Player").GetComponent<MouseLook>();
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        // Once a head or chest is hit this flag stays set, so shoot_enemy runs only once and
+        // raycasting stops for good.
+        if (!is_hitted)
+        {
+            // Casts against every layer except layer 8.
+            int layermask = 1 << 8;
+
+            layermask = ~layermask;
+
+            Vector3 pos = Vector3.zero;
+
+            // The ray starts at the exact screen centre, so only what the crosshair covers counts.
+            Ray ray_2 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
+
+            RaycastHit hit_2; GameObject obj_2;
+
+
+            if (Physics.Raycast(ray_2.origin, ray_2.direction * 2000, out hit_2, 2000, layermask))
+            {
+                pos = hit_2.point;
+                obj_2 = hit_2.transform.gameObject;
+
+            }
+            else
+            {
+                obj_2 = null;
+            }
+
+            if (obj_2 != null)
+            {
+                if (obj_2.tag == "head" || obj_2.tag == "chest")
+                {
+                    is_hitted = true;
+                    mouse_look_script.enabled = false;
+                    tut_script.shoot_enemy();
+                }
+            }
+        }
+    }
+
+    public void make_mouse_look_script_false()
+    {
+        mouse_look_script.enabled = false;
+    }
+
+}
