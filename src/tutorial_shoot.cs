@@ -23,8 +23,6 @@ public class tutorial_shoot : MonoBehaviour {
 
             layermask = ~layermask;
 
-            Vector3 pos = Vector3.zero;
-
             // The ray starts at the exact screen centre, so only what the crosshair covers counts.
             Ray ray_2 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
 
@@ -33,7 +31,6 @@ public class tutorial_shoot : MonoBehaviour {
 
             if (Physics.Raycast(ray_2.origin, ray_2.direction * 2000, out hit_2, 2000, layermask))
             {
-                pos = hit_2.point;
                 obj_2 = hit_2.transform.gameObject;
 
             }

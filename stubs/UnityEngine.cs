@@ -41,7 +41,6 @@ public class GameObject
 
 public record struct Vector3(float x, float y, float z)
 {
-    public static readonly Vector3 zero;
     public static Vector3 operator *(Vector3 a, float f) => new(a.x * f, a.y * f, a.z * f);
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
@@ -49,7 +48,7 @@ public record struct Vector3(float x, float y, float z)
 
 public struct Ray { public Vector3 origin, direction; }
 
-public struct RaycastHit { public Vector3 point; public Transform transform; }
+public struct RaycastHit { public Transform transform; }
 
 public static class Screen { public static int width = 800, height = 600; }
 
@@ -75,7 +74,7 @@ public static class Physics
             if (q >= 0 && t >= 0 && t <= maxDistance)
             {
                 maxDistance = t;
-                hit = new() { point = origin + d * t, transform = o.transform };
+                hit = new() { transform = o.transform };
             }
         }
         return hit.transform != null;
