@@ -24,24 +24,24 @@ public class tutorial_shoot : MonoBehaviour {
             layermask = ~layermask;
 
             // The ray starts at the exact screen centre, so only what the crosshair covers counts.
-            Ray ray_2 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
+            Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
 
-            RaycastHit hit_2; GameObject obj_2;
+            RaycastHit hit; GameObject obj;
 
 
-            if (Physics.Raycast(ray_2.origin, ray_2.direction * 2000, out hit_2, 2000, layermask))
+            if (Physics.Raycast(ray.origin, ray.direction * 2000, out hit, 2000, layermask))
             {
-                obj_2 = hit_2.transform.gameObject;
+                obj = hit.transform.gameObject;
 
             }
             else
             {
-                obj_2 = null;
+                obj = null;
             }
 
-            if (obj_2 != null)
+            if (obj != null)
             {
-                if (obj_2.tag == "head" || obj_2.tag == "chest")
+                if (obj.tag == "head" || obj.tag == "chest")
                 {
                     is_hitted = true;
                     mouse_look_script.enabled = false;
